@@ -9,7 +9,7 @@ namespace ActiproSoftware.Wizard {
 	/// </summary>
 	public class WizardDialogForm : Form {
 
-		private string									localTitleBarText = "";
+		private string									localTitleBarText = "Wizard";
 		private WizardDialogTitleStyle					titleStyle = WizardDialogTitleStyle.None;
 		[Description("The Wizard control that is contained by the WizardDialogForm."),Category("Design")]
 		protected Wizard								Wizard;
@@ -254,7 +254,7 @@ namespace ActiproSoftware.Wizard {
 			switch (this.titleStyle) {
 
 				case WizardDialogTitleStyle.Step:
-					modifierValue = "Step" + (currentIndex + 1).ToString() + "of " + this.Wizard.Pages.Count.ToString();
+					modifierValue = "Step " + (currentIndex + 1).ToString() + " of " + this.Wizard.Pages.Count.ToString();
 					break;
 
 				case WizardDialogTitleStyle.PageTitleBarText:

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using ActiproSoftware.ComponentModel;
+using ActiproSoftware.Drawing;
 using Microsoft.Win32;
 using System.Windows.Forms;
 
