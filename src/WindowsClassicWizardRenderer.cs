@@ -221,10 +221,9 @@ namespace ActiproSoftware.Wizard
 		/// <param name="wizard">The <see cref="Wizard"/> in which to draw.</param>
 		public override void DrawWizardSeparator(PaintEventArgs e, Rectangle bounds, Wizard wizard) {
 			// The separator is filled dark, then a light line is drawn one pixel below the top
-			// edge for the classic etched look. The line runs to bounds.Width, which matches the
-			// right edge only when bounds.Left is zero.
+			// edge for the classic etched look.
 			e.Graphics.FillRectangle(SystemBrushes.ControlDark, bounds);
-			e.Graphics.DrawLine(SystemPens.ControlLightLight, bounds.Left, bounds.Top + 1, bounds.Width, bounds.Top + 1);
+			e.Graphics.DrawLine(SystemPens.ControlLightLight, bounds.Left, bounds.Top + 1, bounds.Right, bounds.Top + 1);
 		}
 
 		/// <summary>

@@ -61,17 +61,22 @@ namespace ActiproSoftware.Wizard {
 		/// Determines whether the specified object is equal to this renderer.
 		/// </summary>
 		/// <param name="obj">The object to compare.</param>
-		/// <returns>Always <c>false</c>.</returns>
+		/// <returns><c>true</c> if the object is a renderer of the same type with the same base settings; otherwise, <c>false</c>.</returns>
 		public override bool Equals(object obj) {
-			return false;
+			if ((obj == null) || (obj.GetType() != this.GetType())) return false;
+			WizardRenderer compareTo = (WizardRenderer)obj;
+			return (this.resetAllPropertiesOnSystemColorChange == compareTo.resetAllPropertiesOnSystemColorChange) && (this.wizardButtonContainerHeight == compareTo.wizardButtonContainerHeight)
+				&& (this.wizardInteriorPageHeaderHeight == compareTo.wizardInteriorPageHeaderHeight) && (this.wizardInteriorPageMargin == compareTo.wizardInteriorPageMargin)
+				&& (this.wizardSeparatorHeight == compareTo.wizardSeparatorHeight);
 		}
 
 		/// <summary>
 		/// Serves as a hash function for this renderer.
 		/// </summary>
-		/// <returns>A hash code for the current object.</returns>
+		/// <returns>A hash code for the current object, made from its type and base settings.</returns>
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return this.GetType().GetHashCode() ^ (this.resetAllPropertiesOnSystemColorChange ? 1 : 0) ^ (this.wizardButtonContainerHeight << 1)
+				^ (this.wizardInteriorPageHeaderHeight << 9) ^ (this.wizardInteriorPageMargin << 17) ^ (this.wizardSeparatorHeight << 25);
 		}
 
 		#endregion
