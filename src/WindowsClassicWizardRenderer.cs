@@ -592,16 +592,21 @@ namespace ActiproSoftware.Wizard
 		/// </summary>
 		public virtual void ResetWizardPageCaptionFont() {
 			// The default caption font is a bold version of the control default font. Each reset
-			// allocates a new Font.
-			this.WizardPageCaptionFont = new Font(Control.DefaultFont, FontStyle.Bold);
+			// allocates a new Font, which is disposed when the setter keeps an equal old one.
+			Font	defaultFont = new Font(Control.DefaultFont, FontStyle.Bold);
+			this.WizardPageCaptionFont = defaultFont;
+			if (this.WizardPageCaptionFont != defaultFont) defaultFont.Dispose();
 		}
 
 		/// <summary>
 		/// Determines whether the <see cref="WizardPageCaptionFont"/> property should be persisted.
 		/// </summary>
 		public virtual bool ShouldSerializeWizardPageCaptionFont() {
-			// A new bold font is created for each comparison and is never disposed.
-			return !this.WizardPageCaptionFont.Equals(new Font(Control.DefaultFont, FontStyle.Bold));
+			// A new bold font is created for each comparison and disposed after it.
+			Font	defaultFont = new Font(Control.DefaultFont, FontStyle.Bold);
+			bool	shouldSerialize = !this.WizardPageCaptionFont.Equals(defaultFont);
+			defaultFont.Dispose();
+			return shouldSerialize;
 		}
 
 		/// <summary>
