@@ -9,7 +9,7 @@ namespace ActiproSoftware.Wizard {
 	/// </summary>
 	public class WizardDialogForm : Form {
 
-		private string									localTitleBarText = "Wizard";
+		private string									titleBarText = "Wizard";
 		private WizardDialogTitleStyle					titleStyle = WizardDialogTitleStyle.None;
 		[Description("The Wizard control that is contained by the WizardDialogForm."),Category("Design")]
 		protected Wizard								Wizard;
@@ -53,10 +53,10 @@ namespace ActiproSoftware.Wizard {
 		/// <remarks><p>The <b>TitleBarText</b> string is the starting point for all modifications to the title bar text, given what is defined by the <see cref="WizardDialogTitleStyle"/> determined by the <see cref="TitleStyle"/> property.  This string must be localized whenever a localization project is deployed.</p></remarks>
 		[DefaultValue("Wizard"),Description("The base text to be displayed in the title bar of the Form."),Category("Appearance"),Localizable(true)]
 		public string TitleBarText {
-			get { return this.localTitleBarText; }
+			get { return this.titleBarText; }
 			set { 
-				this.localTitleBarText = value;
-				if (this.localTitleBarText == null) this.localTitleBarText = String.Empty;
+				this.titleBarText = value;
+				if (this.titleBarText == null) this.titleBarText = String.Empty;
 				this.UpdateTitleBarText();
 			}
 		}
@@ -290,7 +290,7 @@ namespace ActiproSoftware.Wizard {
 		/// Calls the <see cref="OnUpdateTitleBarText"/> method to get the title bar text with any modification.
 		/// </summary>
 		public void UpdateTitleBarText() {
-			WizardDialogTitleBarTextEventArgs e = new WizardDialogTitleBarTextEventArgs(this.localTitleBarText);
+			WizardDialogTitleBarTextEventArgs e = new WizardDialogTitleBarTextEventArgs(this.titleBarText);
 			if (!this.DesignMode) this.OnUpdateTitleBarText(e);
 			this.Text = e.TitleBarText;
 		}
