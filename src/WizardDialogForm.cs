@@ -78,7 +78,7 @@ namespace ActiproSoftware.Wizard {
 		/// </summary>
 		private void InitializeComponent() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WizardDialogForm));
-			this.Wizard = new Wizard(this is WizardDialogForm, this.callingAssembly);
+			this.Wizard = new Wizard(true, this.callingAssembly);
 			this.SuspendLayout();
 			// 
 			// Wizard
