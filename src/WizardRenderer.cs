@@ -90,15 +90,12 @@ namespace ActiproSoftware.Wizard {
 		/// <param name="darkLightOffset">An offset value that is added to brighten the colors and subtracted to darken the colors, using a value between 0-255.</param>
 		/// <remarks>If the color is determined to be bright, it is made darker by a certain value; otherwise, it is made lighter by that value.  This is useful for creating two sets of colors that use the same base color, which is then adjusted for maximum contrast when used with black and white text.</remarks>
 		protected Color GetDarkLightColor(Color color, int darkLightOffset) {
-			int b;
 			if (darkLightOffset >= 0) {
-				b = 255 - darkLightOffset;
-				if (color.R >= b) return ColorUtility.GetDarkerColor(color, darkLightOffset);
+				if (color.R >= 255 - darkLightOffset) return ColorUtility.GetDarkerColor(color, darkLightOffset);
 				return ColorUtility.GetLighterColor(color, darkLightOffset);
 			}
-			b = -darkLightOffset;
-			if (color.R >= b) return ColorUtility.GetLighterColor(color, 0 - darkLightOffset);
-			return ColorUtility.GetDarkerColor(color, 0 - darkLightOffset);
+			if (color.R >= -darkLightOffset) return ColorUtility.GetLighterColor(color, -darkLightOffset);
+			return ColorUtility.GetDarkerColor(color, -darkLightOffset);
 		}
 
 		#endregion
